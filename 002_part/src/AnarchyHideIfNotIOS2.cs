@@ -1,0 +1,26 @@
+using UnityEngine;
+
+public class AnarchyHideIfNotIOS2 : MonoBehaviour
+{
+		[SerializeField]
+		protected GameObject m_IOS;
+
+		[SerializeField]
+		protected GameObject m_NonIOS;
+
+		protected void Awake ()
+		{
+				// The checks only log warnings, and the deactivation below runs whether or not an
+				// object is set.
+				if (!m_IOS) {
+			Debug.LogWarning ("There is no small screen object for " + name, gameObject);
+				}
+		
+				if (!m_NonIOS) {
+			Debug.LogWarning ("There is no large screen object for " + name, gameObject);
+				}
+		
+				m_NonIOS.SetActiveRecursively (false);
+				Debug.LogWarning ("Not IOS");
+		}
+}
