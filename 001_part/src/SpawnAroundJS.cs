@@ -4,6 +4,11 @@ using UnityEngine;
 [Serializable]
 public partial class SpawnAroundJS : MonoBehaviour
 {
+    public GameObject prefab;
+    public Transform parent;
+    public int amount;
+    public float offsetAmount;
+
     public SpawnAroundJS()
     {
         amount = 8;

@@ -5,6 +5,12 @@ using UnityEngine;
 [Serializable]
 public partial class spawnZombie : MonoBehaviour
 {
+    public int numberOfZombiesInteger;
+    public float delayBetweenZombiesFloat;
+    public float delayMinFloat;
+    public float delayMaxFloat;
+    public GameObject myPrefab;
+    public Transform spawnLocation;
 
     public virtual void Start()
     {
