@@ -1,6 +1,7 @@
 // Stand-in for Unity's GameObject. Creating one, AddComponent and SendMessage are the host's part.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
 
 namespace UnityEngine
@@ -93,9 +94,9 @@ namespace UnityEngine
 			Dictionary<Object, Object> copies = new Dictionary<Object, Object>();
 			GameObject copy = CloneTree(copies);
 			copy.transform.m_parent = null;
-			foreach (Object componentCopy in copies.Values)
+			foreach (Component componentCopy in copies.Values.OfType<Component>())
 			{
-				for (Type type = componentCopy.GetType(); componentCopy is Component && type != null; type = type.BaseType)
+				for (Type type = componentCopy.GetType(); type != null; type = type.BaseType)
 				{
 					foreach (FieldInfo field in type.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
 					{

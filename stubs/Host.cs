@@ -45,7 +45,8 @@ namespace UnityEngine
 			s_frame++;
 			Time.deltaTime = deltaTime;
 			Time.time += deltaTime;
-			MonoBehaviour[] scripts = Scene.Where(gameObject => gameObject.Running).SelectMany(gameObject => gameObject.m_components).OfType<MonoBehaviour>().ToArray();
+			GameObject[] running = Scene.Where(gameObject => gameObject.Running).ToArray();
+			MonoBehaviour[] scripts = running.SelectMany(gameObject => gameObject.m_components).OfType<MonoBehaviour>().ToArray();
 			foreach (MonoBehaviour script in scripts.Where(script => !script.m_started))
 			{
 				script.m_started = true;
@@ -55,7 +56,7 @@ namespace UnityEngine
 				Send(script, "Update");
 			foreach (MonoBehaviour script in scripts)
 				script.Resume();
-			foreach (Camera camera in Scene.Where(gameObject => gameObject.Running).Select(gameObject => gameObject.GetComponent<Camera>()).Where(camera => camera))
+			foreach (Camera camera in running.Select(gameObject => gameObject.GetComponent<Camera>()).Where(camera => camera && camera.gameObject.Running))
 			{
 				Camera.current = camera;
 				foreach (MonoBehaviour script in scripts)
