@@ -19,15 +19,34 @@ public class RuleTests : SceneTest
 	}
 
 	[Theory]
-	[InlineData(9)]
-	[InlineData(11)]
-	public void WinDetectorFiresOnlyAtTheExactKillCount(int kills)
+	[InlineData(9, false)]
+	[InlineData(11, true)]
+	public void WinDetectorFiresOnceTheKillCountIsReached(int kills, bool fires)
 	{
 		ZombieWinDetector detector = Detector(kills, 3);
 		Frames(1);
+		Assert.Equal(fires ? new[] { 11, 3, 0, 0, 100, 0, 0 } : new int[7], Saved(detector));
+		Assert.Equal(fires, detector.m_setToTrueWhenDone.Value);
+		Assert.Equal(fires ? "Next level" : "Test", Application.loadedLevelName);
+	}
+
+	[Fact]
+	public void NoShotsAtAllGiveZeroAccuracy()
+	{
+		Assert.Equal("Rank\n10", Rank(0, 0, 0).Text);
+		SpriteText text = Show<DisplayZombieKillAccuracy>(display =>
+		{
+			Host.Set(display, "m_text", new TaggedText());
+			display.m_stateIntKills = new StateInt();
+			display.m_stateIntBodyShots = new StateInt { Value = 1 };
+			display.m_stateIntMissedShots = new StateInt();
+		});
+		Assert.Equal("0%", text.Text);
+		ZombieWinDetector detector = Detector();
+		detector.m_requiredZombieKills = 0;
+		Frames(1);
 		Assert.Equal(new int[7], Saved(detector));
-		Assert.False(detector.m_setToTrueWhenDone.Value);
-		Assert.Equal("Test", Application.loadedLevelName);
+		Assert.True(detector.m_setToTrueWhenDone.Value);
 	}
 
 	[Fact]

@@ -47,8 +47,8 @@ public class DisplayZombieAccuracyRank : MonoBehaviour
 		// Every shot here counts once, and accuracy is the share of shots that were kills.
 		m_totalShots = m_stateIntKills.Value + m_stateIntBodyShots.Value + m_stateIntMissedShots.Value;
 		// Integer division rounds down, for example 19 kills in 21 shots gives 90. All three
-		// counts at zero divides by zero.
-		m_accuracy =  m_stateIntKills.Value * 100 /	m_totalShots;
+		// counts at zero give 0.
+		m_accuracy = m_totalShots == 0 ? 0 : m_stateIntKills.Value * 100 /	m_totalShots;
 		
 		SpriteText spriteText = GetComponent<SpriteText>();
 		

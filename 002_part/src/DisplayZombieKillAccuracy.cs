@@ -22,8 +22,8 @@ public class DisplayZombieKillAccuracy : MonoBehaviour
 				// body shots and 2 misses gives 10+2+2=14 shots.
 				m_totalShots = m_stateIntKills.Value + m_stateIntBodyShots.Value/2 + m_stateIntMissedShots.Value;
 				// That example shows 71%. The value can go past 100 when body shots dominate, and
-				// zero shots divides by zero.
-				m_accuracy = m_stateIntKills.Value * 100 / m_totalShots;
+				// zero shots show 0%.
+				m_accuracy = m_totalShots == 0 ? 0 : m_stateIntKills.Value * 100 / m_totalShots;
 				Debug.Log("Stats Zombies Killed=" + m_stateIntKills.Value);
 				Debug.Log("Stats Body Shots=" + m_stateIntBodyShots.Value);
 				Debug.Log("Stats Missed Shots=" + m_stateIntMissedShots.Value);

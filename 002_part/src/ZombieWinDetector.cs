@@ -35,9 +35,8 @@ public class ZombieWinDetector : MonoBehaviour
 	void Update()
 	{
 	
-		// The level check needs an exact match, so a kill total that jumps past the target never
-		// triggers.
-		if (m_ZombieTotalLevelKillInt.Value == m_requiredZombieKills)
+		// The level is won once the kill total reaches the target, also when it jumps past it.
+		if (m_ZombieTotalLevelKillInt.Value >= m_requiredZombieKills)
 		{
 			// Each saved stat is kept as a best value and is overwritten only by a larger number,
 			// including misses and survivors killed.
@@ -68,9 +67,8 @@ public class ZombieWinDetector : MonoBehaviour
 			// Body shots count at half weight, the same as in DisplayZombieKillAccuracy, so saved
 			// and shown accuracy agree.
 			m_totalShots = m_ZombieTotalLevelKillInt.Value + m_ZombieTotalLevelBodyShotInt.Value/2 + m_ZombieTotalLevelMissedShotInt.Value;
-			// Integer percent; when the required kills are 0, all counts can be 0, which divides
-			// by zero.
-			m_accuracy = m_ZombieTotalLevelKillInt.Value * 100 / m_totalShots;
+			// Integer percent; no shots at all give 0.
+			m_accuracy = m_totalShots == 0 ? 0 : m_ZombieTotalLevelKillInt.Value * 100 / m_totalShots;
 			
 			if(m_accuracy > m_SaveLevelAccuracy.Value)
 			{
@@ -94,7 +92,7 @@ public class ZombieWinDetector : MonoBehaviour
 							
 
 			}
-			// The scene load is requested on every frame while the kill count stays equal to the
+			// The scene load is requested on every frame while the kill count stays at or past the
 			// target.
 			SceneLoader.LoadSceneThroughBlack(m_nodeName);
 		}
