@@ -311,6 +311,7 @@ public class JobTests : SceneTest
 		Frames(1);
 		Near(new[] { V(attack.xRandom, attack.yRandom, -500.0f + attack.zRandom), V(scaler.myX, scaler.myY, -500.0f + scaler.myZ) }, new[] { attack.transform.localPosition, scaler.transform.localPosition });
 		Assert.Equal(0.13f, scaler.transform.localScale.x, 3);
+		Assert.Equal(0.1304f, attack.transform.localScale.x, 4);
 		Frames(2);
 		Assert.False(attack || scaler);
 		Assert.True(attack.gameObject && scaler.gameObject);
@@ -326,6 +327,7 @@ public class JobTests : SceneTest
 		ZombieMainMenu zombie = Walker<ZombieMainMenu>(queue);
 		Frames(6);
 		Near(new[] { V(zombie.xRandom, zombie.yRandom, -500.0f + zombie.zRandom) }, new[] { zombie.transform.localPosition });
+		Assert.Equal(0.1304f, zombie.transform.localScale.x, 4);
 		Frames(2);
 		Assert.False(zombie);
 		Assert.Equal("End Reached!", Log.Single(line => !line.StartsWith("End Scale")));

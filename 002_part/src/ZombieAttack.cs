@@ -3,7 +3,7 @@ using UnityEngine;
 public class ZombieAttack : MonoBehaviour
 {
 	public float scaleSpeed = 0.02f;
-	public float scaleMultiplier = -0.001f;
+	public float scaleMultiplier = 1.001f;
 	public float scaleStart = 0.01f;
 	public float scaleEnd = 1.0f;
 	
@@ -60,8 +60,7 @@ public class ZombieAttack : MonoBehaviour
 	{
 		//Scale from ScaleStart to ScaleEnd which are variables. ScaleStart increases by Scale Speed times Scale Multiplier
 		scaleSpeed = scaleSpeed*scaleMultiplier;
-		// With the default negative multiplier the step flips sign and shrinks fast, for example
-		// 0.02 becomes -0.00002 and then 2e-8. Scale therefore barely moves.
+		// The step grows 0.1% each frame, for example 0.02, 0.02002 and so on, until scaleEnd.
 		scaleStart += scaleSpeed;
 		if (scaleStart > scaleEnd)
 		{

@@ -3,7 +3,7 @@ using UnityEngine;
 public class ZombieMainMenu : MonoBehaviour
 {
 	public float scaleSpeed = 0.02f;
-	public float scaleMultiplier = -0.001f;
+	public float scaleMultiplier = 1.001f;
 	public float scaleStart = 0.01f;
 	public float scaleEnd = 1.0f;
 	
@@ -58,8 +58,7 @@ public class ZombieMainMenu : MonoBehaviour
 	{
 		//Scale from ScaleStart to ScaleEnd which are variables. ScaleStart increases by Scale Speed times Scale Multiplier
 		scaleSpeed = scaleSpeed*scaleMultiplier;
-		// With the default negative multiplier the step flips sign and decays fast, so scale stays
-		// near scaleStart.
+		// The step grows 0.1% each frame until scale reaches scaleEnd.
 		scaleStart += scaleSpeed;
 		if (scaleStart > scaleEnd)
 		{
