@@ -10,8 +10,8 @@ public class AnarchyHideIfNotIOS2 : MonoBehaviour
 
 		protected void Awake ()
 		{
-				// The checks only log warnings, and the deactivation below runs whether or not an
-				// object is set.
+				// The checks only log warnings, and the deactivation below runs only when the object
+				// is set.
 				if (!m_IOS) {
 			Debug.LogWarning ("There is no small screen object for " + name, gameObject);
 				}
@@ -20,7 +20,8 @@ public class AnarchyHideIfNotIOS2 : MonoBehaviour
 			Debug.LogWarning ("There is no large screen object for " + name, gameObject);
 				}
 		
-				m_NonIOS.SetActiveRecursively (false);
+				if (m_NonIOS)
+						m_NonIOS.SetActiveRecursively (false);
 				Debug.LogWarning ("Not IOS");
 		}
 }
