@@ -204,14 +204,7 @@ public class JobTests : SceneTest
 	[Fact]
 	public void KillAccuracyCountsBodyShotsAtHalfWeight()
 	{
-		SpriteText text = Show<DisplayZombieKillAccuracy>(display =>
-		{
-			Host.Set(display, "m_text", new TaggedText());
-			display.m_stateIntKills = new StateInt { Value = 10 };
-			display.m_stateIntBodyShots = new StateInt { Value = 5 };
-			display.m_stateIntMissedShots = new StateInt { Value = 2 };
-		});
-		Assert.Equal("71%", text.Text);
+		Assert.Equal("71%", KillAccuracy(10, 5, 2).Text);
 		Assert.Contains("Stats Total Shots=14", Log);
 	}
 

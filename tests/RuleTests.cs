@@ -2,8 +2,8 @@ using UnityEngine;
 using Xunit;
 
 /// <summary>
-/// The rules the jobs rest on: the rank bands' edges, when the win detector saves, the escapes a
-/// text may hold, and a display set up without its text.
+/// The rules the jobs rest on: the rank bands' edges, accuracy with no shots, when the win
+/// detector saves, the escapes a text may hold, and a display set up without its text.
 /// </summary>
 public class RuleTests : SceneTest
 {
@@ -34,14 +34,7 @@ public class RuleTests : SceneTest
 	public void NoShotsAtAllGiveZeroAccuracy()
 	{
 		Assert.Equal("Rank\n10", Rank(0, 0, 0).Text);
-		SpriteText text = Show<DisplayZombieKillAccuracy>(display =>
-		{
-			Host.Set(display, "m_text", new TaggedText());
-			display.m_stateIntKills = new StateInt();
-			display.m_stateIntBodyShots = new StateInt { Value = 1 };
-			display.m_stateIntMissedShots = new StateInt();
-		});
-		Assert.Equal("0%", text.Text);
+		Assert.Equal("0%", KillAccuracy(0, 1, 0).Text);
 		ZombieWinDetector detector = Detector();
 		detector.m_requiredZombieKills = 0;
 		Frames(1);

@@ -74,6 +74,17 @@ public abstract class SceneTest
 		});
 	}
 
+	protected static SpriteText KillAccuracy(int kills, int bodyShots, int missedShots)
+	{
+		return Show<DisplayZombieKillAccuracy>(display =>
+		{
+			Host.Set(display, "m_text", new TaggedText());
+			display.m_stateIntKills = new StateInt { Value = kills };
+			display.m_stateIntBodyShots = new StateInt { Value = bodyShots };
+			display.m_stateIntMissedShots = new StateInt { Value = missedShots };
+		});
+	}
+
 	// Kills, head shots, body shots, misses, survivors saved and survivors killed of the level,
 	// with 10 kills required and every saved value at 0.
 	protected static ZombieWinDetector Detector(params int[] totals)
