@@ -17,10 +17,10 @@ public partial class SpawnAroundJS : MonoBehaviour
 
     public virtual void Start()
     {
-        float z = 360.0f / amount;
+        float angle = 360.0f / amount;
         // Step rotation about the forward axis; with amount 8 each step is 45 degrees, so copies
         // land evenly around the ring.
-        Quaternion z2 = Quaternion.AngleAxis(z, transform.forward);
+        Quaternion step = Quaternion.AngleAxis(angle, transform.forward);
         Quaternion rot = Quaternion.identity;
         for (int i = 0; i < amount; i++)
         {
@@ -38,7 +38,7 @@ public partial class SpawnAroundJS : MonoBehaviour
                 rowObject.transform.parent = parent;
             }
             // Advance the angle after placing, so the first copy sits straight up.
-            rot *= z2;
+            rot *= step;
         }
 
     }

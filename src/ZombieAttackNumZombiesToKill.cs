@@ -24,13 +24,13 @@ public class ZombieAttackNumZombiesToKill : MonoBehaviour
 	
 		// For example, 20 required kills minus 7 already counted leaves 13. The result goes
 		// negative once kills pass the target.
-		int m_zomiesKilledClicksRemaining = m_numZombiesToKillToWinLevel - m_stateIntToBeDisplayed.Value;
+		int zombiesLeftToKill = m_numZombiesToKillToWinLevel - m_stateIntToBeDisplayed.Value;
 		
 		if (spriteText && m_text)
 		{
 			// The label text is followed by a space and the remaining count, refreshed every frame
 			// through Update.
-			spriteText.Text = Stringx.InterpretEscapeStrings(m_text.text+ " " + m_zomiesKilledClicksRemaining);	
+			spriteText.Text = Stringx.InterpretEscapeStrings(m_text.text+ " " + zombiesLeftToKill);	
 		}
 		else
 		{
