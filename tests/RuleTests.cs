@@ -2,7 +2,7 @@ using UnityEngine;
 using Xunit;
 
 /// <summary>
-/// The rules the jobs rest on: the rank bands' edges, accuracy with no shots, when the win
+/// The rules the scripts rest on: the rank bands' edges, accuracy with no shots, when the win
 /// detector saves, the escapes a text may hold, and a display set up without its text.
 /// </summary>
 public class RuleTests : SceneTest

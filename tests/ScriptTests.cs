@@ -5,9 +5,10 @@ using Xunit;
 using Object = UnityEngine.Object;
 
 /// <summary>
-/// One test a job: the real scripts on objects of the stand-in's scene, run by its frames and taps.
+/// One test for each thing the scripts do: the real scripts on objects of the stand-in's scene,
+/// run by its frames and taps.
 /// </summary>
-public class JobTests : SceneTest
+public class ScriptTests : SceneTest
 {
 	private static GameObject[] Copies(string name)
 	{
