@@ -10,18 +10,16 @@ public class AnarchyHideIfNotIOS2 : MonoBehaviour
 
 		protected void Awake ()
 		{
-				// The checks only log warnings, and the deactivation below runs only when the object
-				// is set.
+				// The checks log warnings; the non-iOS object is hidden only when it is set.
 				if (!m_IOS) {
 			Debug.LogWarning ("There is no small screen object for " + name, gameObject);
 				}
 		
 				if (!m_NonIOS) {
 			Debug.LogWarning ("There is no large screen object for " + name, gameObject);
-				}
-		
-				if (m_NonIOS)
+				} else {
 						m_NonIOS.SetActiveRecursively (false);
+				}
 				Debug.LogWarning ("Not IOS");
 		}
 }
